@@ -30,7 +30,7 @@ namespace DcsArduinoBridge.Tests
         public void HandsOtherThreadToOwnThread()
         {
             var box = new TextBox { Multiline = true };
-            var handle = box.Handle;
+            _ = box.Handle;
             Logger.LogTextBox = box;
             var worker = new Thread(WriteAll);
             worker.Start();
